@@ -70,7 +70,7 @@ namespace BelraRio.VisualResources
                     var key = (string)entry.Key;
                     if (key.StartsWith("themes/") && key.EndsWith(".baml"))
                     {
-                        var uri = new Uri("/" + name + ";component/" + key.Replace(".baml", ".xaml"), UriKind.Relative);
+                        var uri = new Uri("/" + name + ";component/" + key.Substring(0, key.Length - 5) + ".xaml", UriKind.Relative);
                         Dictionaries.Add((ResourceDictionary)Application.LoadComponent(uri));
                     }
                 }
